@@ -15,6 +15,8 @@ namespace DevExpress.XtraNavBar.ViewInfo {
 	/// Signature for handlers raised when the selected link changes.
 	/// </summary>
 	public delegate void NavBarSelectedLinkChangedEventHandler(object sender, NavBarSelectedLinkChangedEventArgs e);
+	public class NavBarSelectedLinkChangedEventArgs : System.EventArgs {
+	}
 	public enum NavigationPaneImage {
 		Chevron, Splitter, SmallGroup, LargeGroup, MoreButtons, FewerButtons
 	}
